@@ -1,0 +1,8 @@
+namespace GarraTor {
+
+public enum LGCInitState {
+  LGCInitState_SUCCESS,
+  LGCInitState_FAILURE
+}
+
+}

@@ -1,0 +1,8 @@
+namespace GarraTor {
+
+public enum LGCLoginState {
+  LGCLoginState_SUCCESS,
+  LGCLoginState_FAILURE
+}
+
+}

@@ -1,0 +1,8 @@
+namespace GarraTor {
+
+public enum LGCPhase {
+  LGCPhase_TEST,
+  LGCPhase_LIVE
+}
+
+}
