@@ -62,11 +62,15 @@ public class GarraTorAPI : IDisposable {
       GarraTorExt.Init ();
       // Both native hooks are registered before initialize, so they are in place when native setup
       // begins.
-      setOnRetryLogin (_onRetryLoginDelegate);
-      setOnLoginResult (_onLoginResultDelegate);
+      setOnRetryLogin (_onRetryLoginHook);
+      setOnLoginResult (_onLoginResultHook);
 
       return initialize (appId, logLevel, phase, timeoutInterval);
   }
+
+  // Native code keeps both hooks after init returns, so their delegates are held here for good.
+  private static onRetryLoginDelegate _onRetryLoginHook = _onRetryLoginDelegate;
+  private static onLoginResultDelegate _onLoginResultHook = _onLoginResultDelegate;
 
   /// <summary>
   /// AOT runtimes such as iOS can only hand a static method to native code when it is marked with
@@ -385,7 +389,7 @@ public class GarraTorAPI : IDisposable {
     GarraTorPINVOKE.GarraTorAPI_isAuthValid__SWIG_0(swigCPtr, authValidCB, context);
   }
 
-  private void isAuthValid(IsAuthValidListener authValidCB) {
+  public void isAuthValid(IsAuthValidListener authValidCB) {
     GarraTorPINVOKE.GarraTorAPI_isAuthValid__SWIG_1(swigCPtr, IsAuthValidListener.getCPtr(authValidCB));
     if (GarraTorPINVOKE.SWIGPendingException.Pending) throw GarraTorPINVOKE.SWIGPendingException.Retrieve();
   }

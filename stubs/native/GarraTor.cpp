@@ -249,3 +249,183 @@ SWIGEXPORT void CSharp_IsAuthValidListener_director_connect(IsAuthValidListener 
   SwigDirector_IsAuthValidListener *director = dynamic_cast<SwigDirector_IsAuthValidListener *>(self);
   if (director) director->swig_callbackonIsAuthValidAsyncComplete = callback0;
 }
+
+// The service: a plain stand-in for the game's social and sign-in server.
+
+enum { LGCInitState_SUCCESS, LGCInitState_FAILURE };
+enum { LGCLoginState_SUCCESS, LGCLoginState_FAILURE };
+enum { ERROR_INVALID_ARGUMENT = 1, ERROR_NOT_LOGGED_IN = 2, ERROR_UNKNOWN_USER = 3 };
+
+typedef void (*RetryLoginCallback)(void *core);
+typedef void (*LoginResultCallback)(void *core, int loginState, UserAuth *auth, Error *error);
+typedef void (*GetUserProfileCallback)(unsigned isSuccess, UserProfile *profile, Error *error, void *context);
+typedef void (*GetUsersCallback)(unsigned isSuccess, int offset, int limit, int total, UserProfileList *list, Error *error, void *context);
+typedef void (*ResultCallback)(unsigned isSuccess, Error *error, void *context);
+
+// The server's user directory, for the whole process: each login id and the app ids it logged in under.
+static std::map<std::string, std::set<std::string> > directory;
+
+static UserProfile profileOf(const std::string &id) {
+  UserProfile profile;
+  profile.userId = id;
+  profile.displayName = id;
+  return profile;
+}
+
+class GarraTorAPI {
+public:
+  std::string appId;
+  int logLevel = 0, phase = 0, timeoutInterval = 0;
+  bool crashReport = false, paused = false, retryPending = false, loggedIn = false;
+  UserAuth auth;
+  RetryLoginCallback onRetryLogin = 0;
+  LoginResultCallback onLoginResult = 0;
+
+  // Every other user in the directory, in id order: all (which 0), those who logged in under this
+  // app (1) or the others (2).
+  std::vector<std::string> friends(int which) const {
+    std::vector<std::string> ids;
+    for (const auto &user : directory) {
+      bool inGame = user.second.count(appId) > 0;
+      if (user.first != auth.profile.userId && (which == 0 || (which == 1) == inGame))
+        ids.push_back(user.first);
+    }
+    return ids;
+  }
+};
+
+static GarraTorAPI *instance = 0;
+
+static void failUsers(GetUsersCallback callback, void *context, int offset, int limit, int code, const std::string &message) {
+  Error error{code, message};
+  callback(0, offset, limit, 0, 0, &error, context);
+}
+
+// Pages the friends chosen by which (0 all, 1 game, 2 non-game).
+static void pageFriends(GarraTorAPI *self, int which, int offset, int limit, bool whole, GetUsersCallback callback, void *context) {
+  if (!self->loggedIn)
+    return failUsers(callback, context, offset, limit, ERROR_NOT_LOGGED_IN, "not logged in");
+  if (offset < 0 || limit < 0)
+    return failUsers(callback, context, offset, limit, ERROR_INVALID_ARGUMENT, "offset and limit must not be negative");
+  std::vector<std::string> ids = self->friends(which);
+  int total = ids.size();
+  if (whole)
+    limit = total;
+  UserProfileList page;
+  for (int i = offset; i < total && i - offset < limit; i++)
+    page.push_back(profileOf(ids[i]));
+  callback(1, offset, limit, total, &page, 0, context);
+}
+
+SWIGEXPORT void *CSharp_GarraTorAPIFactory_createInstance() {
+  if (!instance) instance = new GarraTorAPI();
+  return instance;
+}
+SWIGEXPORT void *CSharp_GarraTorAPIFactory_getInstance() { return instance; }
+SWIGEXPORT void CSharp_GarraTorAPIFactory_destroyInstance() {
+  delete instance;
+  instance = 0;
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_setOnRetryLogin(GarraTorAPI *self, RetryLoginCallback callback) { self->onRetryLogin = callback; }
+SWIGEXPORT void CSharp_GarraTorAPI_setOnLoginResult(GarraTorAPI *self, LoginResultCallback callback) { self->onLoginResult = callback; }
+
+SWIGEXPORT int CSharp_GarraTorAPI_initialize(GarraTorAPI *self, const char *appId, int logLevel, int phase, int timeoutInterval) {
+  if (isNull(appId, "null string") || !*appId) return LGCInitState_FAILURE;
+  self->appId = appId;
+  self->logLevel = logLevel;
+  self->phase = phase;
+  self->timeoutInterval = timeoutInterval;
+  return LGCInitState_SUCCESS;
+}
+SWIGEXPORT char *CSharp_GarraTorAPI_getApplicationId(GarraTorAPI *self) { return dup(self->appId); }
+SWIGEXPORT void CSharp_GarraTorAPI_enableCrashReport(GarraTorAPI *self) { self->crashReport = true; }
+SWIGEXPORT void CSharp_GarraTorAPI_pause(GarraTorAPI *self) { self->paused = true; }
+SWIGEXPORT void CSharp_GarraTorAPI_resume(GarraTorAPI *self) {
+  self->paused = false;
+  if (self->retryPending) {
+    self->retryPending = false;
+    if (self->onRetryLogin) self->onRetryLogin(self);
+  }
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_login(GarraTorAPI *self, LoginInfo *info) {
+  if (isNull(info, "LoginInfo const & type is null")) return;
+  if (self->paused) {
+    self->retryPending = true;
+    return;
+  }
+  if (info->id.empty()) {
+    Error error{ERROR_INVALID_ARGUMENT, "login id is empty"};
+    if (self->onLoginResult) self->onLoginResult(self, LGCLoginState_FAILURE, 0, &error);
+    return;
+  }
+  directory[info->id].insert(self->appId);
+  self->auth.accessToken = self->appId + ":" + info->id;
+  self->auth.profile = profileOf(info->id);
+  self->loggedIn = true;
+  if (self->onLoginResult) self->onLoginResult(self, LGCLoginState_SUCCESS, &self->auth, 0);
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_deleteAuthInfo(GarraTorAPI *self) {
+  self->auth = UserAuth();
+  self->loggedIn = false;
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_isAuthValid__SWIG_0(GarraTorAPI *self, ResultCallback callback, void *context) {
+  callback(self->loggedIn, 0, context);
+}
+SWIGEXPORT void CSharp_GarraTorAPI_isAuthValid__SWIG_1(GarraTorAPI *self, IsAuthValidListener *listener) {
+  if (!isNull(listener, "IsAuthValidListener const & type is null"))
+    listener->onIsAuthValidAsyncComplete(self->loggedIn, 0);
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_getUserProfile(GarraTorAPI *self, GetUserProfileCallback callback, void *context) {
+  if (self->loggedIn)
+    return callback(1, &self->auth.profile, 0, context);
+  Error error{ERROR_NOT_LOGGED_IN, "not logged in"};
+  callback(0, 0, &error, context);
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_getUserFriends(GarraTorAPI *self, int offset, int limit, GetUsersCallback callback, void *context) {
+  pageFriends(self, 0, offset, limit, false, callback, context);
+}
+SWIGEXPORT void CSharp_GarraTorAPI_getGameFriends(GarraTorAPI *self, int offset, int limit, GetUsersCallback callback, void *context) {
+  pageFriends(self, 1, offset, limit, false, callback, context);
+}
+SWIGEXPORT void CSharp_GarraTorAPI_getNonGameFriends(GarraTorAPI *self, GetUsersCallback callback, void *context) {
+  pageFriends(self, 2, 0, 0, true, callback, context);
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_getProfiles(GarraTorAPI *self, StringList *ids, GetUsersCallback callback, void *context) {
+  if (isNull(ids, "StringList const & type is null")) return;
+  int count = ids->size();
+  UserProfileList profiles;
+  for (const std::string &id : *ids) {
+    if (!directory.count(id))
+      return failUsers(callback, context, 0, count, ERROR_UNKNOWN_USER, "unknown user: " + id);
+    profiles.push_back(profileOf(id));
+  }
+  callback(1, 0, count, count, &profiles, 0, context);
+}
+
+SWIGEXPORT void CSharp_GarraTorAPI_sendMessage(GarraTorAPI *self, StringList *ids, Message *message, ResultCallback callback, void *context) {
+  if (isNull(ids, "StringList const & type is null") || isNull(message, "Message const & type is null")) return;
+  auto fail = [&](int code, const std::string &text) {
+    Error error{code, text};
+    callback(0, &error, context);
+  };
+  if (!self->loggedIn) return fail(ERROR_NOT_LOGGED_IN, "not logged in");
+  if (ids->empty()) return fail(ERROR_INVALID_ARGUMENT, "no recipients");
+  if (message->text.empty()) return fail(ERROR_INVALID_ARGUMENT, "message text is empty");
+  std::vector<std::string> friends = self->friends(0);
+  std::string to;
+  for (const std::string &id : *ids) {
+    if (std::find(friends.begin(), friends.end(), id) == friends.end())
+      return fail(ERROR_UNKNOWN_USER, "not a friend: " + id);
+    to += (to.empty() ? "" : ", ") + id;
+  }
+  printf("message from %s to %s: %s\n", self->auth.profile.userId.c_str(), to.c_str(), message->text.c_str());
+  fflush(stdout);
+  callback(1, 0, context);
+}
