@@ -349,6 +349,11 @@ SWIGEXPORT void CSharp_GarraTorAPI_resume(GarraTorAPI *self) {
   }
 }
 
+SWIGEXPORT void CSharp_GarraTorAPI_deleteAuthInfo(GarraTorAPI *self) {
+  self->auth = UserAuth();
+  self->loggedIn = false;
+}
+
 SWIGEXPORT void CSharp_GarraTorAPI_login(GarraTorAPI *self, LoginInfo *info) {
   if (isNull(info, "LoginInfo const & type is null")) return;
   if (self->paused) {
@@ -356,6 +361,7 @@ SWIGEXPORT void CSharp_GarraTorAPI_login(GarraTorAPI *self, LoginInfo *info) {
     return;
   }
   if (info->id.empty()) {
+    CSharp_GarraTorAPI_deleteAuthInfo(self);
     Error error{ERROR_INVALID_ARGUMENT, "login id is empty"};
     if (self->onLoginResult) self->onLoginResult(self, LGCLoginState_FAILURE, 0, &error);
     return;
@@ -365,11 +371,6 @@ SWIGEXPORT void CSharp_GarraTorAPI_login(GarraTorAPI *self, LoginInfo *info) {
   self->auth.profile = profileOf(info->id);
   self->loggedIn = true;
   if (self->onLoginResult) self->onLoginResult(self, LGCLoginState_SUCCESS, &self->auth, 0);
-}
-
-SWIGEXPORT void CSharp_GarraTorAPI_deleteAuthInfo(GarraTorAPI *self) {
-  self->auth = UserAuth();
-  self->loggedIn = false;
 }
 
 SWIGEXPORT void CSharp_GarraTorAPI_isAuthValid__SWIG_0(GarraTorAPI *self, ResultCallback callback, void *context) {
