@@ -276,10 +276,13 @@ class GarraTorAPI {
 public:
   std::string appId;
   int logLevel = 0, phase = 0, timeoutInterval = 0;
-  bool crashReport = false, paused = false, retryPending = false, loggedIn = false;
+  bool crashReport = false, paused = false, retryPending = false;
   UserAuth auth;
   RetryLoginCallback onRetryLogin = 0;
   LoginResultCallback onLoginResult = 0;
+
+  // Only a successful login, whose id is never empty, fills the profile.
+  bool loggedIn() const { return !auth.profile.userId.empty(); }
 
   // Every other user in the directory, in id order: all (which 0), those who logged in under this
   // app (1) or the others (2).
@@ -303,7 +306,7 @@ static void failUsers(GetUsersCallback callback, void *context, int offset, int 
 
 // Pages the friends chosen by which (0 all, 1 game, 2 non-game).
 static void pageFriends(GarraTorAPI *self, int which, int offset, int limit, bool whole, GetUsersCallback callback, void *context) {
-  if (!self->loggedIn)
+  if (!self->loggedIn())
     return failUsers(callback, context, offset, limit, ERROR_NOT_LOGGED_IN, "not logged in");
   if (offset < 0 || limit < 0)
     return failUsers(callback, context, offset, limit, ERROR_INVALID_ARGUMENT, "offset and limit must not be negative");
@@ -351,7 +354,6 @@ SWIGEXPORT void CSharp_GarraTorAPI_resume(GarraTorAPI *self) {
 
 SWIGEXPORT void CSharp_GarraTorAPI_deleteAuthInfo(GarraTorAPI *self) {
   self->auth = UserAuth();
-  self->loggedIn = false;
 }
 
 SWIGEXPORT void CSharp_GarraTorAPI_login(GarraTorAPI *self, LoginInfo *info) {
@@ -369,20 +371,19 @@ SWIGEXPORT void CSharp_GarraTorAPI_login(GarraTorAPI *self, LoginInfo *info) {
   directory[info->id].insert(self->appId);
   self->auth.accessToken = self->appId + ":" + info->id;
   self->auth.profile = profileOf(info->id);
-  self->loggedIn = true;
   if (self->onLoginResult) self->onLoginResult(self, LGCLoginState_SUCCESS, &self->auth, 0);
 }
 
 SWIGEXPORT void CSharp_GarraTorAPI_isAuthValid__SWIG_0(GarraTorAPI *self, ResultCallback callback, void *context) {
-  callback(self->loggedIn, 0, context);
+  callback(self->loggedIn(), 0, context);
 }
 SWIGEXPORT void CSharp_GarraTorAPI_isAuthValid__SWIG_1(GarraTorAPI *self, IsAuthValidListener *listener) {
   if (!isNull(listener, "IsAuthValidListener const & type is null"))
-    listener->onIsAuthValidAsyncComplete(self->loggedIn, 0);
+    listener->onIsAuthValidAsyncComplete(self->loggedIn(), 0);
 }
 
 SWIGEXPORT void CSharp_GarraTorAPI_getUserProfile(GarraTorAPI *self, GetUserProfileCallback callback, void *context) {
-  if (self->loggedIn)
+  if (self->loggedIn())
     return callback(1, &self->auth.profile, 0, context);
   Error error{ERROR_NOT_LOGGED_IN, "not logged in"};
   callback(0, 0, &error, context);
@@ -416,7 +417,7 @@ SWIGEXPORT void CSharp_GarraTorAPI_sendMessage(GarraTorAPI *self, StringList *id
     Error error{code, text};
     callback(0, &error, context);
   };
-  if (!self->loggedIn) return fail(ERROR_NOT_LOGGED_IN, "not logged in");
+  if (!self->loggedIn()) return fail(ERROR_NOT_LOGGED_IN, "not logged in");
   if (ids->empty()) return fail(ERROR_INVALID_ARGUMENT, "no recipients");
   if (message->text.empty()) return fail(ERROR_INVALID_ARGUMENT, "message text is empty");
   std::vector<std::string> friends = self->friends(0);
