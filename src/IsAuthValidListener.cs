@@ -63,9 +63,10 @@ public class IsAuthValidListener : IDisposable {
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
-    System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly, null, methodTypes, null);
-    // Only a method declared on the runtime type itself with exactly these parameter types counts,
-    // so an override on a subclass routes the callback through the managed delegate.
+    System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    // The runtime type's most derived method with exactly these parameter types is found, so an
+    // override on any subclass, declared or inherited, routes the callback through the managed
+    // delegate.
     bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(IsAuthValidListener));
     return hasDerivedMethod;
   }

@@ -111,6 +111,9 @@ public class ServiceTests {
     }
   }
 
+  class InheritingListener : Listener {
+  }
+
   [Fact]
   public void AuthIsValidUntilDeleted() {
     GarraTorAPI api = Start("auth-app");
@@ -123,6 +126,9 @@ public class ServiceTests {
     Listener listener = new Listener();
     api.isAuthValid(listener);
     Assert.True(listener.valid);
+    Listener inheriting = new InheritingListener();
+    api.isAuthValid(inheriting);
+    Assert.True(inheriting.valid);
 
     api.deleteAuthInfo();
     api.isAuthValid((isValid, error) => valid = isValid);
