@@ -138,6 +138,7 @@ public class GarraTorAPI : IDisposable {
 
     // The context was built from an int, so ToInt32 gets the id back without overflow.
     var callbackContextId = context.ToInt32();
+    lock (_callbacksLock)
     if (_pendingCallbacks.ContainsKey (callbackContextId)) {
 
       Debug.Log ("getUserProfile callback about to invoke!");
@@ -217,6 +218,7 @@ public class GarraTorAPI : IDisposable {
     Error error = (errorPtr == IntPtr.Zero) ? null : new Error (new Error(errorPtr, false));
 
     var callbackContextId = context.ToInt32();
+    lock (_callbacksLock)
     if (_pendingCallbacks.ContainsKey (callbackContextId)) {
 
       Debug.Log ("getUsers callback about to invoke!");
@@ -259,6 +261,7 @@ public class GarraTorAPI : IDisposable {
 
     // A zero context reads as id 0, which is also the id the first registered request receives.
     int callbackContextId = (context == IntPtr.Zero) ? 0 : context.ToInt32 ();
+    lock (_callbacksLock)
     if (_pendingCallbacks.ContainsKey (callbackContextId)) {
 
       Debug.Log ("sendMessage callback about to invoke!");
@@ -287,6 +290,7 @@ public class GarraTorAPI : IDisposable {
     Error error = (errorPtr == IntPtr.Zero) ? null : new Error (new Error (errorPtr, false));
     int callbackContextId = (context == IntPtr.Zero) ? 0 : context.ToInt32 ();
 
+    lock (_callbacksLock)
     if (_pendingCallbacks.ContainsKey (callbackContextId)) {
 
       // The log text is shared with sendMessage, so these lines cannot tell the two callbacks

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using GarraTor;
 using UnityEngine;
 using Xunit;
@@ -153,6 +154,17 @@ public class ServiceTests {
     api.getUserProfile((isSuccess, myProfile, error) => failure = error);
     Engine.RunFrame();
     Assert.Equal(2, failure.getCode());
+  }
+
+  [Fact]
+  public void EachResultIsDeliveredWhenRequestsComeFromSeveralThreads() {
+    GarraTorAPI api = Start("thread-app");
+    Login(api, "thread-user");
+    int delivered = 0;
+    Action requests = () => { for (int i = 0; i < 50000; i++) api.getUserProfile((ok, profile, error) => delivered++); };
+    Task.WaitAll(Task.Run(requests), Task.Run(requests), Task.Run(requests), Task.Run(requests));
+    Engine.RunFrame();
+    Assert.Equal(200000, delivered);
   }
 
   [Fact]
