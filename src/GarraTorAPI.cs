@@ -80,25 +80,27 @@ public class GarraTorAPI : IDisposable {
   private static void _onRetryLoginDelegate(IntPtr corePtr){
     // The handler is read when the native event fires. If none is set at that moment, the event is
     // dropped and is not queued for later.
-    if (OnRetryLogin != null) {
+    RetryLoginDelegate onRetryLogin = OnRetryLogin;
+    if (onRetryLogin != null) {
       // The handler is queued through GarraTorExt.Post rather than run on the native caller's
       // stack.
       GarraTorExt.Post (() =>{
-        OnRetryLogin ();
+        onRetryLogin ();
       });
     }
   }
 
   [MonoPInvokeCallback(typeof(onLoginResultDelegate))]
   private static void _onLoginResultDelegate(IntPtr corePtr, int loginState, IntPtr userAuthPtr, IntPtr errorPtr){
-    if (OnLoginResult != null) {
+    LoginResultDelegate onLoginResult = OnLoginResult;
+    if (onLoginResult != null) {
       // A zero pointer becomes null, so the handler tests for null instead of getting an empty
       // wrapper.
       UserAuth authInfo = (userAuthPtr == IntPtr.Zero) ? null : new UserAuth (new UserAuth (userAuthPtr, false));
       Error error = (errorPtr == IntPtr.Zero) ? null : new Error (new Error(errorPtr, false));
 
       GarraTorExt.Post(() =>{
-        OnLoginResult(
+        onLoginResult(
           (LGCLoginState) loginState,
           authInfo,
           error
