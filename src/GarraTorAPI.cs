@@ -190,7 +190,15 @@ public class GarraTorAPI : IDisposable {
       callbackContextId = _callbackContextId++;
       _pendingCallbacks.Add (callbackContextId, callback);
     }
-    getProfiles (userIdList, _getUsersCallback, new IntPtr (callbackContextId));
+    try {
+      getProfiles (userIdList, _getUsersCallback, new IntPtr (callbackContextId));
+    } catch {
+      // A call refused before it reaches native code never calls back, so its entry goes now.
+      lock (_callbacksLock) {
+        _pendingCallbacks.Remove (callbackContextId);
+      }
+      throw;
+    }
   }
 
   public void getNonGameFriends(GetUsersDelegate callback){
@@ -251,7 +259,15 @@ public class GarraTorAPI : IDisposable {
       callbackContextId = _callbackContextId++;
       _pendingCallbacks.Add (callbackContextId, callback);
     }
-    sendMessage (userIdArray, message, _sendMessageCallback, new IntPtr (callbackContextId));
+    try {
+      sendMessage (userIdArray, message, _sendMessageCallback, new IntPtr (callbackContextId));
+    } catch {
+      // A call refused before it reaches native code never calls back, so its entry goes now.
+      lock (_callbacksLock) {
+        _pendingCallbacks.Remove (callbackContextId);
+      }
+      throw;
+    }
   }
 
   public delegate void SendMessageDelegate(bool isSuccess, Error error);
