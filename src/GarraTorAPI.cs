@@ -301,10 +301,10 @@ public class GarraTorAPI : IDisposable {
   }
 
   public delegate void IsAuthValidDeleagate(bool isValid, Error error);
-  internal delegate void _IsAuthValidDeleagate(bool isValid, IntPtr errorPtr, IntPtr context);
+  internal delegate void IsAuthValidCallbackDelegate(bool isValid, IntPtr errorPtr, IntPtr context);
 
-  [MonoPInvokeCallback(typeof(_IsAuthValidDeleagate))]
-  private static void _MyAuthValidDeleagate(bool isValid, IntPtr errorPtr, IntPtr context){
+  [MonoPInvokeCallback(typeof(IsAuthValidCallbackDelegate))]
+  private static void _isAuthValidCallback(bool isValid, IntPtr errorPtr, IntPtr context){
     Error error = (errorPtr == IntPtr.Zero) ? null : new Error (new Error (errorPtr, false));
     int callbackContextId = (context == IntPtr.Zero) ? 0 : context.ToInt32 ();
 
@@ -337,7 +337,7 @@ public class GarraTorAPI : IDisposable {
       callbackContextId = _callbackContextId++;
       _pendingCallbacks.Add (callbackContextId, isAuthValidDelegate);
     }
-    isAuthValid (_MyAuthValidDeleagate, new IntPtr (callbackContextId));
+    isAuthValid (_isAuthValidCallback, new IntPtr (callbackContextId));
   }
 
   internal delegate void onRetryLoginDelegate(IntPtr corePtr);
@@ -407,7 +407,7 @@ public class GarraTorAPI : IDisposable {
     if (GarraTorPINVOKE.SWIGPendingException.Pending) throw GarraTorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  private void isAuthValid(_IsAuthValidDeleagate authValidCB, IntPtr context) {
+  private void isAuthValid(IsAuthValidCallbackDelegate authValidCB, IntPtr context) {
     GarraTorPINVOKE.GarraTorAPI_isAuthValid__SWIG_0(swigCPtr, authValidCB, context);
   }
 

@@ -136,7 +136,7 @@ class GarraTorPINVOKE {
   public static extern void GarraTorAPI_sendMessage(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, GarraTorAPI.SendMessageCallbackDelegate jarg4, IntPtr jarg5);
 
   [DllImport("GarraTor", EntryPoint="CSharp_GarraTorAPI_isAuthValid__SWIG_0")]
-  public static extern void GarraTorAPI_isAuthValid__SWIG_0(HandleRef jarg1, GarraTorAPI._IsAuthValidDeleagate jarg2, IntPtr jarg3);
+  public static extern void GarraTorAPI_isAuthValid__SWIG_0(HandleRef jarg1, GarraTorAPI.IsAuthValidCallbackDelegate jarg2, IntPtr jarg3);
 
   [DllImport("GarraTor", EntryPoint="CSharp_GarraTorAPI_isAuthValid__SWIG_1")]
   public static extern void GarraTorAPI_isAuthValid__SWIG_1(HandleRef jarg1, HandleRef jarg2);
